@@ -2,7 +2,6 @@ using System;
 using Erp.Proc;
 using Erp.Proxy.Proc;
 using System.Data;
-using Epicor.ServiceModel.Channels;
 using Ice.Lib.Framework;
 using Ice.Contracts;
 using Ice.Core;

@@ -617,7 +617,11 @@ namespace Erp.UI.Proc.MultiCompany
         [STAThread]
         static public void Main()
         {
-            
+            // Signs in with the stand-in session, then the launch opens the form as the host does.
+            Application.EnableVisualStyles();
+            Ice.Lib.App.Launch launch = new Ice.Lib.App.Launch();
+            launch.Session = new Session("manager", "MAIN");
+            Application.Run(launch.StartForm());
         }
 
         #region Toolbar Handlers

@@ -12,7 +12,6 @@ using Ice.Bpm;
 using Ice.Proxy.BO;
 using Ice.UI.FormFunctions;
 using Infragistics.Win.UltraWinGrid;
-using Epicor.Utilities;
 
 namespace Erp.UI.Proc.MultiCompany
 {

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Erp.Proxy.Proc;
+using Erp.UI.Proc.MultiCompany;
+using Ice.Core;
+using Ice.Lib.App;
+using Ice.Lib.Framework;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MultiCompany.Tests
+{
+    /// <summary>
+    /// The screen opened as Main opens it, on a copy of the server's data file in a folder of its
+    /// own, and shown; the server's log file lands in that folder too.
+    /// </summary>
+    internal sealed class Screen : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "multicompany-" + Guid.NewGuid().ToString("N"));
+        public readonly MultiCompanyProcForm Form;
+        public readonly Transaction Trans;
+
+        public Screen(object launchFormOpts = null, Action<string> prepareData = null)
+        {
+            Directory.CreateDirectory(Folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerData.xml"), DataFile);
+            ServerData.FileName = DataFile;
+            if (prepareData != null)
+                prepareData(DataFile);
+            Launch launch = new Launch { Session = new Session("manager", "MAIN"), LaunchFormOpts = launchFormOpts };
+            Form = (MultiCompanyProcForm)launch.StartForm();
+            Trans = (Transaction)typeof(EpiBaseLaunch).GetField("lTrans", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(launch);
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public string DataFile { get { return Path.Combine(Folder, "ServerData.xml"); } }
+        public string LogFile { get { return Path.Combine(Folder, "MultiCompany.log"); } }
+        public DetailPanel Detail { get { return Form.mainPanel1.detailPanel1; } }
+        public EpiUltraGrid Grid { get { return Form.mainPanel1.filterPanel1.extCompanyPanel.grdExtCompany; } }
+        public DataRowView Param { get { return Trans.ReportParmsView.dataView[0]; } }
+
+        public T Find<T>(string name) where T : Control
+        {
+            return (T)Form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Clicks a tool on a toolbar or in a menu, as the user does.</summary>
+        public void ClickTool(string key)
+        {
+            Tools(Form.Controls.Find("_ReportForm_Toolbars_Dock_Area_Top", false)[0].Controls.OfType<ToolStrip>().SelectMany(strip => strip.Items.Cast<ToolStripItem>()))
+                .First(item => item.Name == key).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static IEnumerable<ToolStripItem> Tools(IEnumerable<ToolStripItem> items)
+        {
+            return items.SelectMany(item => new[] { item }.Concat(item is ToolStripDropDownItem ? Tools(((ToolStripDropDownItem)item).DropDownItems.Cast<ToolStripItem>()) : new ToolStripItem[0]));
+        }
+
+        public string[] Ticked()
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().Where(row => (bool)row.Cells["Selected"].Value).Select(row => (string)row.Cells["ExtCompanyID"].Value).ToArray();
+        }
+
+        public void Dispose()
+        {
+            if (!Form.IsDisposed)
+                Form.Dispose();
+            Directory.Delete(Folder, true);
+        }
+    }
+}
