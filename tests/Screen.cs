@@ -45,6 +45,14 @@ namespace MultiCompany.Tests
         public DetailPanel Detail { get { return Form.mainPanel1.detailPanel1; } }
         public EpiUltraGrid Grid { get { return Form.mainPanel1.filterPanel1.extCompanyPanel.grdExtCompany; } }
         public DataRowView Param { get { return Trans.ReportParmsView.dataView[0]; } }
+        public DataGridViewRowCollection Rows { get { return ((DataGridView)Grid).Rows; } }
+
+        /// <summary>Brings the sheet forward: 0 the selection, 1 the external companies.</summary>
+        public void ShowSheet(int index)
+        {
+            ((TabControl)Detail.Parent.Parent).SelectedIndex = index;
+            Application.DoEvents();
+        }
 
         public T Find<T>(string name) where T : Control
         {
@@ -62,6 +70,29 @@ namespace MultiCompany.Tests
         public static IEnumerable<ToolStripItem> Tools(IEnumerable<ToolStripItem> items)
         {
             return items.SelectMany(item => new[] { item }.Concat(item is ToolStripDropDownItem ? Tools(((ToolStripDropDownItem)item).DropDownItems.Cast<ToolStripItem>()) : new ToolStripItem[0]));
+        }
+
+        /// <summary>Answers the next modal dialog, from a timer of the screen's thread, as the user would.</summary>
+        public static Timer OnDialog(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Chooses a value in a combo as the user does, which commits the choice.</summary>
+        public static void Choose(ComboBox combo, object value)
+        {
+            combo.SelectedValue = value;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
         }
 
         public string[] Ticked()
