@@ -62,7 +62,7 @@ namespace MultiCompany.Tests
                 screen.ClickTool("SubmitTool");
 
                 Assert.Equal("EAST~WEST", screen.Param["ExtCompanyList"]);
-                DataRow task = Server(screen).Tables["AgentTask"].Rows.Cast<DataRow>().Single();
+                DataRow task = screen.Stored().Tables["AgentTask"].Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "TaskAgent", "0", "1", "Erp.UIProc.MultiCompany" }, task.ItemArray.Take(4));
                 Assert.Contains("<ExtCompanyList>EAST~WEST</ExtCompanyList>", (string)task["Parameters"]);
                 string[] log = File.ReadAllLines(screen.LogFile);
@@ -84,7 +84,7 @@ namespace MultiCompany.Tests
                 Screen.Choose(screen.Detail.cboSchedule, 2L);
                 screen.Find<Button>("btnSubmit").PerformClick();
 
-                DataRow task = Server(screen).Tables["AgentTask"].Rows.Cast<DataRow>().Single();
+                DataRow task = screen.Stored().Tables["AgentTask"].Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "TaskAgent", "2", "1" }, task.ItemArray.Take(3));
                 Assert.Contains("<ExtCompanyList />", (string)task["Parameters"]);
                 Assert.Equal(0, new FileInfo(screen.LogFile).Length);
@@ -131,11 +131,5 @@ namespace MultiCompany.Tests
         }
 
         private static readonly System.Drawing.Color SystemColorsControl = System.Drawing.SystemColors.Control;
-
-        private static DataSet Server(Screen screen)
-        {
-            Erp.Proxy.Proc.ServerData.FileName = screen.DataFile;
-            return Erp.Proxy.Proc.ServerData.Load();
-        }
     }
 }

@@ -47,6 +47,18 @@ namespace MultiCompany.Tests
         public DataRowView Param { get { return Trans.ReportParmsView.dataView[0]; } }
         public DataGridViewRowCollection Rows { get { return ((DataGridView)Grid).Rows; } }
 
+        /// <summary>What the server stand-in has stored in this screen's data file.</summary>
+        public DataSet Stored()
+        {
+            return ServerData.Load();
+        }
+
+        /// <summary>The server stand-in, called as the adapter calls it, for data that a test starts from.</summary>
+        public static MultiCompanyImpl Server()
+        {
+            return WCFServiceSupport.CreateImpl<MultiCompanyImpl>(new Session("manager", "MAIN"), MultiCompanyImpl.UriPath);
+        }
+
         /// <summary>Brings the sheet forward: 0 the selection, 1 the external companies.</summary>
         public void ShowSheet(int index)
         {
