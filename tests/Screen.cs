@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Erp.Proc;
 using Erp.Proxy.Proc;
 using Erp.UI.Proc.MultiCompany;
 using Ice.Core;
@@ -59,6 +60,19 @@ namespace MultiCompany.Tests
             return WCFServiceSupport.CreateImpl<MultiCompanyImpl>(new Session("manager", "MAIN"), MultiCompanyImpl.UriPath);
         }
 
+        /// <summary>New parameters of the server with these values.</summary>
+        public static MultiCompanyDataSet Parameters(string logFile, string logLevel, long schedule, string extCompanies)
+        {
+            MultiCompanyDataSet parameters = Server().GetNewParameters();
+            parameters.MultiCompanyParam.Rows[0].ItemArray = new object[] { extCompanies, logFile, logLevel, "TaskAgent", null, null, null, schedule, 0, null, false };
+            return parameters;
+        }
+
+        /// <summary>Submits a task to agent TaskAgent under schedule 1; the first has task number 1.</summary>
+        public static void SubmitTask(string dataFile, string extCompanies)
+        {
+            Server().SubmitToAgent(Parameters(Path.Combine(Path.GetDirectoryName(dataFile), "task.log"), "2", 1, extCompanies), "TaskAgent", 1, 0, "Erp.UIProc.MultiCompany");
+        }
         /// <summary>Brings the sheet forward: 0 the selection, 1 the external companies.</summary>
         public void ShowSheet(int index)
         {

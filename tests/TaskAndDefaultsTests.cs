@@ -36,7 +36,7 @@ namespace MultiCompany.Tests
             ProcessArgs args = new ProcessArgs { processCompany = "MAIN", processSystemCode = "Erp", processID = "Erp.UIProc.MultiCompany", taskNum = 1 };
             using (Screen screen = new Screen(args, dataFile =>
             {
-                MultiCompanyDataSet parameters = Parameters(Path.Combine(Path.GetDirectoryName(dataFile), "task.log"), "3", 2, "EAST");
+                MultiCompanyDataSet parameters = Screen.Parameters(Path.Combine(Path.GetDirectoryName(dataFile), "task.log"), "3", 2, "EAST");
                 Screen.Server().SaveProcessTask("Erp.UIProc.MultiCompany", parameters);
             }))
             {
@@ -50,7 +50,7 @@ namespace MultiCompany.Tests
         [Fact]
         public void ReportArgsLoadTheAgentTaskAndTickOnlyItsCompanies()
         {
-            using (Screen screen = new Screen(new ReportArgs { agentID = "TaskAgent", angetSchedNum = 1, agentTaskNum = 1 }, dataFile => SubmitTask(dataFile, "WEST")))
+            using (Screen screen = new Screen(new ReportArgs { agentID = "TaskAgent", angetSchedNum = 1, agentTaskNum = 1 }, dataFile => Screen.SubmitTask(dataFile, "WEST")))
             {
                 Assert.Equal(new[] { "WEST" }, screen.Ticked());
                 Assert.Equal("Some Selected", screen.Detail.txtExtCompany.Text);
@@ -62,7 +62,7 @@ namespace MultiCompany.Tests
         [Fact]
         public void AnAgentTaskWithoutCompaniesLeavesTheTicks()
         {
-            using (Screen screen = new Screen(new ReportArgs { agentID = "TaskAgent", angetSchedNum = 1, agentTaskNum = 1 }, dataFile => SubmitTask(dataFile, "")))
+            using (Screen screen = new Screen(new ReportArgs { agentID = "TaskAgent", angetSchedNum = 1, agentTaskNum = 1 }, dataFile => Screen.SubmitTask(dataFile, "")))
             {
                 Assert.Equal(new[] { "EAST", "SOUTH", "WEST" }, screen.Ticked());
                 Assert.Equal("All Selected", screen.Detail.txtExtCompany.Text);
@@ -72,7 +72,7 @@ namespace MultiCompany.Tests
         [Fact]
         public void AgentParametersAreTakenOnlyOverLoadedParameters()
         {
-            using (Screen screen = new Screen(null, dataFile => SubmitTask(dataFile, "WEST")))
+            using (Screen screen = new Screen(null, dataFile => Screen.SubmitTask(dataFile, "WEST")))
             {
                 MultiCompanyAdapter adapter = new MultiCompanyAdapter(screen.Trans);
                 adapter.BOConnect();
@@ -129,18 +129,6 @@ namespace MultiCompany.Tests
             screen.Detail.txtLogFile.Text = Path.Combine(screen.Folder, logFile);
             Screen.Choose(screen.Detail.cboLogLevel, logLevel);
             Screen.Choose(screen.Detail.cboSchedule, schedule);
-        }
-
-        private static MultiCompanyDataSet Parameters(string logFile, string logLevel, long schedule, string extCompanies)
-        {
-            MultiCompanyDataSet parameters = Screen.Server().GetNewParameters();
-            parameters.MultiCompanyParam.Rows[0].ItemArray = new object[] { extCompanies, logFile, logLevel, "TaskAgent", null, null, null, schedule, 0, null, false };
-            return parameters;
-        }
-
-        private static void SubmitTask(string dataFile, string extCompanies)
-        {
-            Screen.Server().SubmitToAgent(Parameters(Path.Combine(Path.GetDirectoryName(dataFile), "task.log"), "2", 1, extCompanies), "TaskAgent", 1, 0, "Erp.UIProc.MultiCompany");
         }
     }
 }
