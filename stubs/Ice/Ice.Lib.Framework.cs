@@ -143,11 +143,13 @@ namespace Ice.Lib.Framework
 
         public virtual void Delete() { }
 
-        /// <summary>Shows the text in the status panel until the result is disposed.</summary>
+        /// <summary>Shows the text in the status panel until the result is disposed; refresh paints it at once.</summary>
         public IDisposable PushDisposableStatusText(string text, bool refresh)
         {
             StatusText pushed = new StatusText(StatusPanel);
             StatusPanel.Text = text;
+            if (refresh)
+                StatusPanel.Label.Owner.Update();
             return pushed;
         }
 
@@ -243,19 +245,8 @@ namespace Ice.Lib.Framework
 
     public class EpiNotifyArgs : EventArgs
     {
-        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType notifyType)
-        {
-            Row = row;
-            NotifyType = notifyType;
-        }
-
-        public EpiNotifyArgs(object sender, int row, int column)
-        {
-            Row = row;
-        }
-
-        public int Row { get; private set; }
-        public EpiTransaction.NotifyType NotifyType { get; private set; }
+        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType notifyType) { }
+        public EpiNotifyArgs(object sender, int row, int column) { }
     }
 
     public delegate void EpiViewNotification(EpiDataView view, EpiNotifyArgs args);
