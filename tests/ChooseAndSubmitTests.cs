@@ -17,11 +17,14 @@ namespace MultiCompany.Tests
         {
             using (Screen screen = new Screen())
             {
-                screen.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells["ExtCompanyID"].Value == "SOUTH").Cells["Selected"].Value = false;
+                // Space on the current check-box cell, through the grid's own key handling, as the user ticks.
+                screen.ShowSheet(1);
+                screen.Grid.CurrentCell = screen.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells["ExtCompanyID"].Value == "SOUTH").Cells["Selected"];
+                foreach (string handler in new[] { "OnKeyDown", "OnKeyUp" })
+                    typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen.Grid, new object[] { new KeyEventArgs(Keys.Space) });
                 Assert.Equal("Some Selected", screen.Detail.txtExtCompany.Text);
                 Assert.False((bool)screen.Trans.dtExtCompany.Select("ExtCompanyID = 'SOUTH'")[0]["Selected"]);
 
-                screen.ShowSheet(1);
                 screen.Find<Button>("btnClearAll").PerformClick();
                 Assert.Empty(screen.Ticked());
                 Assert.Equal("None Selected", screen.Detail.txtExtCompany.Text);

@@ -124,6 +124,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (IsCurrentCellDirty)
                     CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
+            // Mono raises only CellContentClick when a check box is clicked or toggled with Space.
+            CellContentClick += (sender, e) => EndEdit();
             DataBindingComplete += (sender, e) =>
             {
                 DataView view = DataSource as DataView;
