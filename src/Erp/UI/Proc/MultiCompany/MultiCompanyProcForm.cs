@@ -703,8 +703,9 @@ namespace Erp.UI.Proc.MultiCompany
             {
                 this.trans.Delete();
             }
-            catch 
+            catch (Exception ex)
             {
+                Ice.Lib.ExceptionBox.Show(ex);
             }
         }
 
@@ -714,8 +715,9 @@ namespace Erp.UI.Proc.MultiCompany
             {
                 this.trans.GetNewParameters();
             }
-            catch 
+            catch (Exception ex)
             {
+                Ice.Lib.ExceptionBox.Show(ex);
             }
         }
 
@@ -844,6 +846,7 @@ namespace Erp.UI.Proc.MultiCompany
 				// Places the caret after the chosen path.
 				this.mainPanel1.detailPanel1.txtLogFile.SelectionStart = this.mainPanel1.detailPanel1.txtLogFile.Text.Length + 1;
 			}
+			dialog.Dispose();
 		}
 
 		protected override void OnClickMiscTool( string ToolKey )

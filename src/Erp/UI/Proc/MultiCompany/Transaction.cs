@@ -250,8 +250,8 @@ namespace Erp.UI.Proc.MultiCompany
         }
         public string taskExtCompanyIDs = string.Empty;
         /// <summary>
-        /// Every top-level grid row is set: ticked if its ExtCompanyID is in the task's '~' list,
-        /// cleared otherwise. Group-by rows are not descended into here.
+        /// Every top-level data row is set: ticked if its ExtCompanyID is in the task's '~' list,
+        /// cleared otherwise. Group-by rows are skipped and not descended into here.
         /// </summary>
         private void markRowsForExistingTask()
         {
@@ -267,7 +267,7 @@ namespace Erp.UI.Proc.MultiCompany
                         rowView["Selected"] = true;
                         rowView.EndEdit();
                     }
-                    else
+                    else if (rowView != null)
                     {
                         rowView["Selected"] = false;
                         rowView.EndEdit();
