@@ -91,7 +91,7 @@ namespace Erp.UI.Proc.MultiCompany
             // list from adding one blank company row. Example: "A~B" gives two rows, both ticked.
             if (extCompanies != String.Empty)
             {
-                for (int i = 0; i < (extCompanies.Split('~')).Length; i++)
+                for (int i = 0; i < splitstrs.Length; i++)
                 {
                     DataRow workRow = extCompanyView.dataView.Table.NewRow();
                     workRow["ExtCompanyID"] = splitstrs[i];
@@ -151,13 +151,13 @@ namespace Erp.UI.Proc.MultiCompany
                 case "DtExtCompany.SelectAll":
                     {
                         // Select all rows
-                        this.CheckSelect((System.Object[])((MultiCompanyProcForm)(this.EpiBaseForm)).mainPanel1.filterPanel1.extCompanyPanel.grdExtCompany.Rows.All);
+                        this.CheckSelect(((MultiCompanyProcForm)(this.EpiBaseForm)).mainPanel1.filterPanel1.extCompanyPanel.grdExtCompany.Rows.All);
                         break;
                     }
                 case "DtExtCompany.ClearAll":
                     {
                         // Unselect all rows
-                        this.UncheckSelect((System.Object[])((MultiCompanyProcForm)(this.EpiBaseForm)).mainPanel1.filterPanel1.extCompanyPanel.grdExtCompany.Rows.All);
+                        this.UncheckSelect(((MultiCompanyProcForm)(this.EpiBaseForm)).mainPanel1.filterPanel1.extCompanyPanel.grdExtCompany.Rows.All);
                         break;
                     }
             }
@@ -303,10 +303,7 @@ namespace Erp.UI.Proc.MultiCompany
         /// </summary>
         private void preSubmit()
         {
-            string ExtCompanyList = "";
-
-            System.Text.StringBuilder sbextCompanyList = getExtCompanyList();
-            ExtCompanyList = sbextCompanyList.ToString();
+            string ExtCompanyList = getExtCompanyList().ToString();
 
             // Goes through TranBeginEdit and TranEndEdit so the change is committed to the row
             // before the adapter reads it.
@@ -403,10 +400,7 @@ namespace Erp.UI.Proc.MultiCompany
         // Adapter method to clear out all other records and bring this one to Center Stage so that the datarows can be populated.
         protected override bool adapterGetNewParameters()
         {
-            bool allow = true;
-            // The cast assumes the adapter returns a bool; the starting value of true is always
-            // overwritten.
-            allow = (bool)adapter.GetNewParameters();
+            bool allow = adapter.GetNewParameters();
 
             //Required to Update UI
             this.ReportParmsView.Notify(new Ice.Lib.Framework.EpiNotifyArgs(this, ReportParmsView.Row, EpiTransaction.NotifyType.Initialize));
@@ -441,8 +435,7 @@ namespace Erp.UI.Proc.MultiCompany
         // This method is called upon loading of this class to generate blank records to allow the user to immediately enter data.
         public bool GetDefaults()
         {
-            bool allow = false;
-            allow = (bool)adapter.GetDefaults();
+            bool allow = adapter.GetDefaults();
             // Notify is sent only when a parameter row exists, since ReportParmsView.Row points
             // into that view.
             if (ReportParmsView.dataView.Count > 0)
