@@ -133,7 +133,7 @@ namespace Erp.UI.Proc.MultiCompany
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel ultraStatusPanel3 = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel ultraStatusPanel4 = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane1 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedTop, new System.Guid("b97c0af4-6ed5-4d5b-ada5-2941b8c15b25"));
-            Infragistics.Win.UltraWinDock.DockableControlPane resources1 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("c275f8f4-51c0-43c4-b71d-c8304aa72e32"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("b97c0af4-6ed5-4d5b-ada5-2941b8c15b25"), -1);
+            Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane1 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("c275f8f4-51c0-43c4-b71d-c8304aa72e32"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("b97c0af4-6ed5-4d5b-ada5-2941b8c15b25"), -1);
 			Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("MainMenu");
 			Infragistics.Win.UltraWinToolbars.PopupMenuTool fileMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FileMenu");
 			Infragistics.Win.UltraWinToolbars.PopupMenuTool editMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("EditMenu");
@@ -145,7 +145,7 @@ namespace Erp.UI.Proc.MultiCompany
 			Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Standard Tools");
 			Infragistics.Win.UltraWinToolbars.ButtonTool generateTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("GenerateTool");
 			Infragistics.Win.UltraWinToolbars.ButtonTool submitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("SubmitTool");
-			Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar5 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Navigation Toolbar");
+			Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar3 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Navigation Toolbar");
 			Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool7 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FileMenu");
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool7 = new Infragistics.Win.UltraWinToolbars.ButtonTool("SubmitTool");
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool8 = new Infragistics.Win.UltraWinToolbars.ButtonTool("ExitTool");
@@ -158,13 +158,13 @@ namespace Erp.UI.Proc.MultiCompany
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool9 = new Infragistics.Win.UltraWinToolbars.ButtonTool("NewTool");
 			Infragistics.Win.Appearance appearance31 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance32 = new Infragistics.Win.Appearance();
-			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool10_2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveTool");
+			Infragistics.Win.UltraWinToolbars.ButtonTool saveTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveTool");
 			Infragistics.Win.Appearance appearance33 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance34 = new Infragistics.Win.Appearance();
-			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool11_2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("DeleteTool");
+			Infragistics.Win.UltraWinToolbars.ButtonTool deleteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("DeleteTool");
 			Infragistics.Win.Appearance appearance35 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance36 = new Infragistics.Win.Appearance();
-			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool12_2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("ExitTool");
+			Infragistics.Win.UltraWinToolbars.ButtonTool exitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ExitTool");
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool13 = new Infragistics.Win.UltraWinToolbars.ButtonTool("CutTool");
 			Infragistics.Win.Appearance appearance37 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance38 = new Infragistics.Win.Appearance();
@@ -174,7 +174,7 @@ namespace Erp.UI.Proc.MultiCompany
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool15 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PasteTool");
 			Infragistics.Win.Appearance appearance41 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance42 = new Infragistics.Win.Appearance();
-			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool16_2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("AboutTool");
+			Infragistics.Win.UltraWinToolbars.ButtonTool aboutTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("AboutTool");
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool17 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintTool");
 			Infragistics.Win.Appearance appearance43 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance44 = new Infragistics.Win.Appearance();
@@ -191,9 +191,9 @@ namespace Erp.UI.Proc.MultiCompany
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool21 = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveCustomTool");
 			Infragistics.Win.UltraWinToolbars.StateButtonTool stateButtonTool2 = new Infragistics.Win.UltraWinToolbars.StateButtonTool("CustomizeTool", "");
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool25 = new Infragistics.Win.UltraWinToolbars.ButtonTool("logoTool");
-			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool24_2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("TransUIUtilTool");
-			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool26_2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("RefreshTranslationTool");
-			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool28_2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("OptionsTool");
+			Infragistics.Win.UltraWinToolbars.ButtonTool transUIUtilTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("TransUIUtilTool");
+			Infragistics.Win.UltraWinToolbars.ButtonTool refreshTranslationTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("RefreshTranslationTool");
+			Infragistics.Win.UltraWinToolbars.ButtonTool optionsTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("OptionsTool");
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool27 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrimarySearchTool");
 			Infragistics.Win.Appearance appearance47 = new Infragistics.Win.Appearance();
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool30 = new Infragistics.Win.UltraWinToolbars.ButtonTool("ResetLayoutsTool");
@@ -268,12 +268,12 @@ namespace Erp.UI.Proc.MultiCompany
 			// baseDockManager
 			// 
 			dockAreaPane1.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.TabGroup;
-			resources1.Control = this.mainPanel1;
-			resources1.OriginalControlBounds = new System.Drawing.Rectangle(16, 24, 504, 192);
-			resources1.Size = new System.Drawing.Size(785, 200);
-			resources.ApplyResources(resources1, "dockableControlPane1");
+			dockableControlPane1.Control = this.mainPanel1;
+			dockableControlPane1.OriginalControlBounds = new System.Drawing.Rectangle(16, 24, 504, 192);
+			dockableControlPane1.Size = new System.Drawing.Size(785, 200);
+			resources.ApplyResources(dockableControlPane1, "dockableControlPane1");
 			dockAreaPane1.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
-            resources1});
+            dockableControlPane1});
 			dockAreaPane1.Size = new System.Drawing.Size(785, 263);
 			this.baseDockManager.DockAreas.AddRange(new Infragistics.Win.UltraWinDock.DockAreaPane[] {
             dockAreaPane1});
@@ -377,15 +377,15 @@ namespace Erp.UI.Proc.MultiCompany
             submitTool});
 			ultraToolbar2.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
 			resources.ApplyResources(ultraToolbar2, "ultraToolbar2");
-			ultraToolbar5.DockedColumn = 0;
-			ultraToolbar5.DockedRow = 0;
-			ultraToolbar5.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
-			resources.ApplyResources(ultraToolbar5, "ultraToolbar3");
-			ultraToolbar5.Visible = false;
+			ultraToolbar3.DockedColumn = 0;
+			ultraToolbar3.DockedRow = 0;
+			ultraToolbar3.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
+			resources.ApplyResources(ultraToolbar3, "ultraToolbar3");
+			ultraToolbar3.Visible = false;
 			this.baseToolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
             ultraToolbar1,
             ultraToolbar2,
-            ultraToolbar5});
+            ultraToolbar3});
 			popupMenuTool7.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.None;
 			resources.ApplyResources(popupMenuTool7.SharedPropsInternal, "popupMenuTool7.SharedPropsInternal");
 			popupMenuTool7.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
@@ -412,22 +412,22 @@ namespace Erp.UI.Proc.MultiCompany
 			resources.ApplyResources(buttonTool9.SharedPropsInternal, "buttonTool9.SharedPropsInternal");
 			buttonTool9.ForceApplyResources = "SharedPropsInternal";
 			appearance33.Image = 2;
-			buttonTool10_2.SharedPropsInternal.AppearancesLarge.Appearance = appearance33;
+			saveTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance33;
 			appearance34.Image = 2;
-			buttonTool10_2.SharedPropsInternal.AppearancesSmall.Appearance = appearance34;
-			resources.ApplyResources(buttonTool10_2.SharedPropsInternal, "buttonTool10.SharedPropsInternal");
-			buttonTool10_2.SharedPropsInternal.Enabled = false;
-			buttonTool10_2.SharedPropsInternal.Visible = false;
-			buttonTool10_2.ForceApplyResources = "SharedPropsInternal";
+			saveTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance34;
+			resources.ApplyResources(saveTool.SharedPropsInternal, "buttonTool10.SharedPropsInternal");
+			saveTool.SharedPropsInternal.Enabled = false;
+			saveTool.SharedPropsInternal.Visible = false;
+			saveTool.ForceApplyResources = "SharedPropsInternal";
 			appearance35.Image = 3;
-			buttonTool11_2.SharedPropsInternal.AppearancesLarge.Appearance = appearance35;
+			deleteTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance35;
 			appearance36.Image = 3;
-			buttonTool11_2.SharedPropsInternal.AppearancesSmall.Appearance = appearance36;
-			resources.ApplyResources(buttonTool11_2.SharedPropsInternal, "buttonTool11.SharedPropsInternal");
-			buttonTool11_2.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlDel;
-			buttonTool11_2.ForceApplyResources = "SharedPropsInternal";
-			resources.ApplyResources(buttonTool12_2.SharedPropsInternal, "buttonTool12.SharedPropsInternal");
-			buttonTool12_2.ForceApplyResources = "SharedPropsInternal";
+			deleteTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance36;
+			resources.ApplyResources(deleteTool.SharedPropsInternal, "buttonTool11.SharedPropsInternal");
+			deleteTool.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlDel;
+			deleteTool.ForceApplyResources = "SharedPropsInternal";
+			resources.ApplyResources(exitTool.SharedPropsInternal, "buttonTool12.SharedPropsInternal");
+			exitTool.ForceApplyResources = "SharedPropsInternal";
 			appearance37.Image = 4;
 			buttonTool13.SharedPropsInternal.AppearancesLarge.Appearance = appearance37;
 			appearance38.Image = 4;
@@ -449,8 +449,8 @@ namespace Erp.UI.Proc.MultiCompany
 			resources.ApplyResources(buttonTool15.SharedPropsInternal, "buttonTool15.SharedPropsInternal");
 			buttonTool15.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
 			buttonTool15.ForceApplyResources = "SharedPropsInternal";
-			resources.ApplyResources(buttonTool16_2.SharedPropsInternal, "buttonTool16.SharedPropsInternal");
-			buttonTool16_2.ForceApplyResources = "SharedPropsInternal";
+			resources.ApplyResources(aboutTool.SharedPropsInternal, "buttonTool16.SharedPropsInternal");
+			aboutTool.ForceApplyResources = "SharedPropsInternal";
 			appearance43.Image = 8;
 			buttonTool17.SharedPropsInternal.AppearancesLarge.Appearance = appearance43;
 			appearance44.Image = 8;
@@ -483,12 +483,12 @@ namespace Erp.UI.Proc.MultiCompany
 			stateButtonTool2.ForceApplyResources = "SharedPropsInternal";
 			resources.ApplyResources(buttonTool25.SharedPropsInternal, "buttonTool25.SharedPropsInternal");
 			buttonTool25.ForceApplyResources = "SharedPropsInternal";
-			resources.ApplyResources(buttonTool24_2.SharedPropsInternal, "buttonTool26.SharedPropsInternal");
-			buttonTool24_2.ForceApplyResources = "SharedPropsInternal";
-			resources.ApplyResources(buttonTool26_2.SharedPropsInternal, "buttonTool27.SharedPropsInternal");
-			buttonTool26_2.ForceApplyResources = "SharedPropsInternal";
-			resources.ApplyResources(buttonTool28_2.SharedPropsInternal, "buttonTool28.SharedPropsInternal");
-			buttonTool28_2.ForceApplyResources = "SharedPropsInternal";
+			resources.ApplyResources(transUIUtilTool.SharedPropsInternal, "buttonTool26.SharedPropsInternal");
+			transUIUtilTool.ForceApplyResources = "SharedPropsInternal";
+			resources.ApplyResources(refreshTranslationTool.SharedPropsInternal, "buttonTool27.SharedPropsInternal");
+			refreshTranslationTool.ForceApplyResources = "SharedPropsInternal";
+			resources.ApplyResources(optionsTool.SharedPropsInternal, "buttonTool28.SharedPropsInternal");
+			optionsTool.ForceApplyResources = "SharedPropsInternal";
 			appearance47.Image = ((object)(resources.GetObject("appearance17.Image")));
 			buttonTool27.SharedPropsInternal.AppearancesSmall.Appearance = appearance47;
 			buttonTool27.SharedPropsInternal.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;
@@ -526,22 +526,22 @@ namespace Erp.UI.Proc.MultiCompany
             popupMenuTool8,
             popupMenuTool9,
             buttonTool9,
-            buttonTool10_2,
-            buttonTool11_2,
-            buttonTool12_2,
+            saveTool,
+            deleteTool,
+            exitTool,
             buttonTool13,
             buttonTool14,
             buttonTool15,
-            buttonTool16_2,
+            aboutTool,
             buttonTool17,
             buttonTool18,
             popupMenuTool10,
             buttonTool21,
             stateButtonTool2,
             buttonTool25,
-            buttonTool24_2,
-            buttonTool26_2,
-            buttonTool28_2,
+            transUIUtilTool,
+            refreshTranslationTool,
+            optionsTool,
             buttonTool27,
             buttonTool30,
             popupMenuTool12,
@@ -743,7 +743,6 @@ namespace Erp.UI.Proc.MultiCompany
 		/// </summary>
 		private void trans_DataChanged()
 		{
-			string log = string.Empty;
 			StringBuilder sb = new StringBuilder();
 
 			foreach (UltraGridRow ugr in this.mainPanel1.filterPanel1.extCompanyPanel.grdExtCompany.Rows)
@@ -754,13 +753,13 @@ namespace Erp.UI.Proc.MultiCompany
 					sb.Append(ugr.Cells["ExtCompanyID"].Value.ToString());
 				}
 			}
-			log = sb.ToString();
+			string selectedIDs = sb.ToString();
 
 			// An empty joined string means nothing is selected. A selected company with an empty
 			// ID adds nothing on its own, so it can still produce an empty string here.
-			if (log == string.Empty)
+			if (selectedIDs == string.Empty)
 				this.mainPanel1.detailPanel1.txtExtCompany.Text = EpiString.GetString("NoneSelected");
-			else if (log.Split('~').Length < this.trans.totalExtCompanys)
+			else if (selectedIDs.Split('~').Length < this.trans.totalExtCompanys)
 				this.mainPanel1.detailPanel1.txtExtCompany.Text = EpiString.GetString("SomeSelected");
 			else
 				this.mainPanel1.detailPanel1.txtExtCompany.Text = EpiString.GetString("AllSelected");
